@@ -11,11 +11,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using System.Drawing;
-using DevExpress.XtraPrintingLinks;
 using AlriZa.DebugerVisualizer.Dataset.Engine.Properties;
-using DevExpress.XtraPrinting;
 using DevExpress.Utils;
-using DevExpress.XtraReports.UI;
 using System.ComponentModel;
 
 namespace AlriZa.DebugerVisualizer.Dataset.Engine

@@ -15,7 +15,6 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Container;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraTreeList;
