@@ -60,6 +60,7 @@ namespace DevExpress.XtraTreeList
   public class TreeList : DataGridView
   {
     readonly List<TreeListNode> shown = new List<TreeListNode>();
+    TreeListNode focusedNode;
     int nextId;
 
     public TreeList()
@@ -86,9 +87,12 @@ namespace DevExpress.XtraTreeList
     public event GetNodeDisplayValueEventHandler GetNodeDisplayValue;
     public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
 
+    // The focused node is kept apart from the grid's current cell, which the grid resets when its
+    // window is created.
     public TreeListNode FocusedNode {
-      get { return CurrentCellAddress.Y >= 0 ? shown[CurrentCellAddress.Y] : null; }
+      get { return focusedNode; }
       set {
+        focusedNode = value;
         int index = shown.IndexOf(value);
         if (index < 0) {
           CurrentCell = null;
@@ -171,6 +175,24 @@ namespace DevExpress.XtraTreeList
       Rows.Clear();
       if (shown.Count > 0) Rows.Add(shown.Count);
       FocusedNode = focused;
+    }
+
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      FocusedNode = focusedNode;
+    }
+
+    protected override void OnBindingContextChanged(EventArgs e)
+    {
+      base.OnBindingContextChanged(e);
+      FocusedNode = focusedNode;
+    }
+
+    protected override void OnCurrentCellChanged(EventArgs e)
+    {
+      base.OnCurrentCellChanged(e);
+      if (Focused && CurrentCellAddress.Y >= 0) focusedNode = shown[CurrentCellAddress.Y];
     }
 
     protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
