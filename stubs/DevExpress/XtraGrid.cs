@@ -569,6 +569,10 @@ namespace DevExpress.XtraGrid.Views.Grid
       var style = new RowCellStyleEventArgs(e.RowIndex, column, new AppearanceObject { Font = e.CellStyle.Font ?? grid.Font });
       RowCellStyle?.Invoke(this, style);
       style.Appearance.ApplyTo(e.CellStyle);
+      if (grid.Columns[e.ColumnIndex] is DataGridViewImageColumn) {
+        e.Value = e.Value is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : null;
+        e.FormattingApplied = true;
+      }
       // A cell being edited keeps its plain value, so what the user types parses back.
       if (editedCell == new Point(e.ColumnIndex, e.RowIndex) || !(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
       e.Value = GetRowCellDisplayText(e.RowIndex, column);
