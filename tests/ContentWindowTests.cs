@@ -119,6 +119,32 @@ namespace Tests
 			Assert.Equal("2", Ui.Get<DataGridView>(content, "dataSourceInfo").Rows[1].Cells[1].Value);
 		}
 
+		void Type(int row, string field, string text)
+		{
+			Ui.Call(Grid, "OnCellValuePushed", new DataGridViewCellValueEventArgs(Grid.Columns[field].Index, row) { Value = text });
+		}
+
+		[Fact]
+		public void NewItemRowAddsRowsAndRefusesOnesThatBreakTheRules()
+		{
+			Open();
+			Assert.True(View.IsNewItemRow(4));
+			Type(4, "Id", "9");
+			Type(4, "Name", "Nine");
+			Assert.Null(items.Rows.Find(9));
+			View.FocusedRowHandle = 1;
+			Type(1, "Count", "7");
+			Assert.Equal(7, items.Rows[1]["Count"]);
+			Assert.Equal(DataRowState.Added, items.Rows.Find(9).RowState);
+			Assert.Equal("2", Ui.Get<DataGridView>(content, "dataSourceInfo").Rows[1].Cells[1].Value);
+			Assert.True(View.IsNewItemRow(5));
+			Type(5, "Id", "10");
+			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => View.FocusedRowHandle = 0));
+			Assert.Null(items.Rows.Find(10));
+			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => Type(0, "Count", "many")));
+			Assert.Equal(10, items.Rows[0]["Count"]);
+		}
+
 		[Fact]
 		public void PanelsToggleAndTheChoiceIsKeptForTheNextWindow()
 		{

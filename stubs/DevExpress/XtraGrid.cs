@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress.XtraGrid namespaces (outside code that no registry here serves): a
-// DataGridView bound to a data source, with the columns, events and row handles of its view.
+// DataGridView showing a data source, with the columns, events and row handles of its view. The
+// grid runs in virtual mode, the view reading and writing the source's items itself.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,7 +37,8 @@ namespace DevExpress.XtraGrid
 
     public GridControl()
     {
-      AutoGenerateColumns = false;
+      VirtualMode = true;
+      AllowUserToAddRows = false;
       AllowUserToDeleteRows = false;
     }
 
@@ -79,7 +81,7 @@ namespace DevExpress.XtraGrid
       var view = mainView as GridView;
       if (view != null) {
         view.BuildColumns();
-        base.DataSource = view.ListFor(dataSource);
+        view.SetList(view.ListFor(dataSource));
       }
     }
 
@@ -356,9 +358,15 @@ namespace DevExpress.XtraGrid.Views.Grid
   public delegate void CalcPreviewTextEventHandler(object sender, CalcPreviewTextEventArgs e);
 
   // Row handles are the grid's row indices, and list indices too, since the rows follow the list.
+  // The new item row, when there is one, is the last row; what is typed there goes into an item
+  // added to the list, which is committed when the focus leaves its row.
   public class GridView : BaseView
   {
     GridControl grid;
+    IList list;
+    IEditableObject newItem;
+    bool hasNewItemRow;
+    int focusedRowHandle = int.MinValue;
     Point editedCell = new Point(-1, -1);
 
     public GridView()
@@ -388,6 +396,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         if (grid == value) return;
         grid = value;
         grid.CellFormatting += OnCellFormatting;
+        grid.CellValueNeeded += (s, e) => e.Value = e.RowIndex < RowCount ? GetRowCellValue(e.RowIndex, (GridColumn)grid.Columns[e.ColumnIndex].Tag) : null;
+        grid.CellValuePushed += OnCellValuePushed;
+        grid.HandleCreated += (s, e) => FocusedRowHandle = focusedRowHandle;
+        grid.CurrentCellChanged += (s, e) => {
+          if (grid.ContainsFocus) focusedRowHandle = grid.CurrentCellAddress.Y >= 0 ? grid.CurrentCellAddress.Y : int.MinValue;
+          if (newItem != null && grid.CurrentCellAddress.Y != list.IndexOf(newItem)) CommitNewItem();
+        };
+        grid.Leave += (s, e) => CommitNewItem();
         grid.CellBeginEdit += (s, e) => editedCell = new Point(e.ColumnIndex, e.RowIndex);
         grid.CellEndEdit += (s, e) => editedCell = new Point(-1, -1);
         grid.RowPrePaint += OnRowPrePaint;
@@ -403,15 +419,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     public int RowCount {
-      get {
-        int count = grid.Rows.Count;
-        return count > 0 && grid.Rows[count - 1].IsNewRow ? count - 1 : count;
-      }
+      get { return list?.Count ?? 0; }
     }
 
+    // The focused row is kept apart from the grid's current cell, which the grid resets when its
+    // window is created.
     public int FocusedRowHandle {
-      get { return grid.CurrentCellAddress.Y >= 0 ? grid.CurrentCellAddress.Y : int.MinValue; }
+      get { return focusedRowHandle; }
       set {
+        focusedRowHandle = value;
         if (IsValidRowHandle(value) && grid.Columns.Count > 0) {
           grid.CurrentCell = grid.Rows[value].Cells[Math.Max(0, grid.CurrentCellAddress.X)];
         }
@@ -420,12 +436,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public bool IsValidRowHandle(int rowHandle)
     {
-      return rowHandle >= 0 && rowHandle < grid.Rows.Count;
+      return rowHandle >= 0 && rowHandle < grid.RowCount;
     }
 
     public bool IsNewItemRow(int rowHandle)
     {
-      return IsValidRowHandle(rowHandle) && grid.Rows[rowHandle].IsNewRow;
+      return hasNewItemRow && rowHandle == RowCount;
     }
 
     // Grouped rows are sorted in place, so there are no group rows.
@@ -446,7 +462,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public DataRow GetDataRow(int rowHandle)
     {
-      return IsValidRowHandle(rowHandle) ? (grid.Rows[rowHandle].DataBoundItem as DataRowView)?.Row : null;
+      return rowHandle >= 0 && rowHandle < RowCount ? (list[rowHandle] as DataRowView)?.Row : null;
     }
 
     public void BestFitColumns()
@@ -479,17 +495,20 @@ namespace DevExpress.XtraGrid.Views.Grid
       return info;
     }
 
+    public object GetRowCellValue(int rowHandle, GridColumn column)
+    {
+      if (column.UnboundType == UnboundColumnType.Bound) {
+        object item = list[rowHandle];
+        return TypeDescriptor.GetProperties(item)[column.FieldName]?.GetValue(item);
+      }
+      var data = new CustomColumnDataEventArgs(column, rowHandle);
+      CustomUnboundColumnData?.Invoke(this, data);
+      return data.Value;
+    }
+
     public string GetRowCellDisplayText(int rowHandle, GridColumn column)
     {
-      object value;
-      if (column.UnboundType != UnboundColumnType.Bound) {
-        var data = new CustomColumnDataEventArgs(column, rowHandle);
-        CustomUnboundColumnData?.Invoke(this, data);
-        value = data.Value;
-      } else {
-        object item = grid.Rows[rowHandle].DataBoundItem;
-        value = item == null ? null : TypeDescriptor.GetProperties(item)[column.FieldName]?.GetValue(item);
-      }
+      object value = GetRowCellValue(rowHandle, column);
       var args = new CustomColumnDisplayTextEventArgs(column, rowHandle, value, column.RealColumnEdit.GetDisplayText(value));
       CustomColumnDisplayText?.Invoke(this, args);
       return args.DisplayText;
@@ -512,6 +531,56 @@ namespace DevExpress.XtraGrid.Views.Grid
       }
     }
 
+    internal void SetList(object source)
+    {
+      if (list is IBindingList old) old.ListChanged -= OnListChanged;
+      newItem = null;
+      list = source is IListSource listSource ? listSource.GetList() : source as IList;
+      var bindingList = list as IBindingList;
+      if (bindingList != null) bindingList.ListChanged += OnListChanged;
+      hasNewItemRow = bindingList != null && bindingList.AllowNew && OptionsBehavior.Editable && OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom;
+      OnListChanged(list, null);
+    }
+
+    void OnListChanged(object sender, ListChangedEventArgs e)
+    {
+      int count = grid.Columns.Count == 0 ? 0 : RowCount + (hasNewItemRow ? 1 : 0);
+      if (grid.RowCount != count) grid.RowCount = count;
+      grid.Invalidate();
+    }
+
+    // A typed value is converted to the item's property type; empty text stands for no value.
+    void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+    {
+      var column = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
+      try {
+        if (IsNewItemRow(e.RowIndex)) newItem = (IEditableObject)((IBindingList)list).AddNew();
+        object item = list[e.RowIndex];
+        PropertyDescriptor property = TypeDescriptor.GetProperties(item)[column.FieldName];
+        object value = e.Value;
+        if (value is string text && property.PropertyType != typeof(string)) {
+          value = text == "" ? DBNull.Value : TypeDescriptor.GetConverter(property.PropertyType).ConvertFromString(text);
+        }
+        property.SetValue(item, value ?? DBNull.Value);
+        if (item != newItem) (item as IEditableObject)?.EndEdit();
+      } catch (Exception ex) {
+        MessageBox.Show(grid, ex.Message, column.Caption);
+      }
+    }
+
+    // A new item that breaks a rule of its table is dropped and the reason shown.
+    void CommitNewItem()
+    {
+      IEditableObject item = newItem;
+      newItem = null;
+      try {
+        item?.EndEdit();
+      } catch (Exception ex) {
+        item.CancelEdit();
+        MessageBox.Show(grid, ex.Message, "New row");
+      }
+    }
+
     internal void ColumnsChanged()
     {
       if (!IsLocked) grid?.Bind();
@@ -526,12 +595,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal object ListFor(object source)
     {
       GridColumn group = GroupColumn;
-      IList list = source is IListSource listSource ? listSource.GetList() : source as IList;
-      if (group == null || list == null || list.Count == 0) return source;
-      var items = list.Cast<object>().OrderBy(item => TypeDescriptor.GetProperties(item)[group.FieldName]?.GetValue(item), Comparer<object>.Default).ToArray();
-      Array sorted = Array.CreateInstance(items[0].GetType(), items.Length);
-      Array.Copy(items, sorted, items.Length);
-      return sorted;
+      IList items = source is IListSource listSource ? listSource.GetList() : source as IList;
+      if (group == null || items == null || items.Count == 0) return source;
+      var sorted = items.Cast<object>().OrderBy(item => TypeDescriptor.GetProperties(item)[group.FieldName]?.GetValue(item), Comparer<object>.Default).ToArray();
+      Array array = Array.CreateInstance(sorted[0].GetType(), sorted.Length);
+      Array.Copy(sorted, array, sorted.Length);
+      return array;
     }
 
     internal void BuildColumns()
@@ -550,21 +619,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         gridColumn.HeaderText = column.Caption;
         gridColumn.Name = column.FieldName;
-        gridColumn.DataPropertyName = column.UnboundType == UnboundColumnType.Bound ? column.FieldName : "";
         gridColumn.ReadOnly = column.OptionsColumn.ReadOnly || !column.OptionsColumn.AllowEdit;
         gridColumn.Tag = column;
         if (column.Width > 0) gridColumn.Width = column.Width;
         grid.Columns.Add(gridColumn);
       }
       grid.ReadOnly = !OptionsBehavior.Editable;
-      grid.AllowUserToAddRows = OptionsBehavior.Editable && OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom;
       grid.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
       grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
     }
 
     void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
-      if (e.RowIndex < 0 || grid.Rows[e.RowIndex].IsNewRow) return;
+      if (e.RowIndex < 0 || IsNewItemRow(e.RowIndex)) return;
       var column = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
       var style = new RowCellStyleEventArgs(e.RowIndex, column, new AppearanceObject { Font = e.CellStyle.Font ?? grid.Font });
       RowCellStyle?.Invoke(this, style);
