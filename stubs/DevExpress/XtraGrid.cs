@@ -274,6 +274,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public GridColumn Column { get; }
     public int ListSourceRowIndex { get; }
+    // The grid only reads unbound values; none are written back.
     public bool IsGetData {
       get { return true; }
     }
