@@ -25,7 +25,8 @@ namespace Tests
 		readonly DataTable items;
 		ContentFrm content;
 
-		// Rows: 0 unchanged, 1 modified (Count 10 to 12), 2 with an error, 3 added; one more deleted.
+		// Rows: 0 unchanged, 1 modified (Count 10 to 12), 2 with an error, 3 added; one more deleted,
+		// the only one whose Day has a time.
 		public ContentWindowTests()
 		{
 			Settings.Default.Reset();
@@ -42,9 +43,11 @@ namespace Tests
 			for (int i = 0; i < 4; i++) {
 				items.Rows.Add(i, "Item" + i, 10, 1.5m, new DateTime(2024, 1, 1 + i), new DateTime(2024, 1, 1, 8, i, 0), i % 2 == 0, null);
 			}
+			items.Rows[1]["Stamp"] = DBNull.Value;
 			ds.AcceptChanges();
 			items.Rows[1]["Count"] = 12;
 			items.Rows[2].RowError = "Broken";
+			items.Rows[3]["Day"] = new DateTime(2024, 1, 4, 12, 0, 0);
 			items.Rows[3].Delete();
 			items.Rows.Add(5, "Item5", 1234, 2m, DBNull.Value, DBNull.Value, false, null);
 		}
@@ -113,6 +116,9 @@ namespace Tests
 			Assert.Equal(Color.Empty, Style(0, "Count").BackColor);
 			Assert.True(Style(1, "Count").Font.Bold);
 			Assert.False(Style(1, "Price").Font.Bold);
+			Assert.False(Style(1, "Stamp").Font.Bold);
+			items.Rows[1]["Stamp"] = DateTime.Today;
+			Assert.True(Style(1, "Stamp").Font.Bold);
 			items.Rows[0]["Name"] = "Renamed";
 			items.Rows.Add(6, "Item6");
 			Assert.Equal("5", Ui.Item(content, "5").Text);

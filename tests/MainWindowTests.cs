@@ -158,7 +158,7 @@ namespace Tests
 			Ui.Click(main, "Properties");
 			Assert.Equal(DockVisibility.Visible, propertiesPanel.Visibility);
 			Assert.Same(main, propertiesPanel.Parent);
-			propertiesPanel.Visibility = DockVisibility.Hidden;
+			DatasetVisualizerFrm.SetDockerVisibility(Ui.Get<DockManager>(main, "dockManager").Panels, new BarButtonItem { Caption = "PROPERTIES" });
 			Assert.False(Ui.Get<BarButtonItem>(main, "propertiesItm").Down);
 			Assert.False(propertiesPanel.Visible);
 		}
