@@ -119,7 +119,8 @@ namespace Tests
 			ClickTree(2, "Errors");
 			ClickTree(2, "Changed");
 			Assert.Equal(new[] { "Customers", "Orders", "Orders" }, main.MdiChildren.Select(f => f.Text));
-			Assert.Equal(new[] { 2, 1 }, main.MdiChildren.Skip(1).Select(f => Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView").FocusedRowHandle));
+			// The focused row is the row the grid shows as current.
+			Assert.Equal(new[] { 2, 2, 1, 1 }, main.MdiChildren.Skip(1).SelectMany(f => new[] { Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView").FocusedRowHandle, Ui.Get<DataGridView>(f, "content").CurrentCellAddress.Y }));
 			Assert.Same(ds.Tables["Orders"], properties.SelectedObject);
 			ClickTree(0, "Table");
 			Assert.Same(ds, properties.SelectedObject);

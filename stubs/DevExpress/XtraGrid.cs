@@ -76,6 +76,20 @@ namespace DevExpress.XtraGrid
       return mainView;
     }
 
+    // The grid rebinds, and so moves its current cell to the first row, once its window is created
+    // and whenever its binding context changes; the view's focused row is shown again after that.
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      (mainView as GridView)?.ShowFocusedRow();
+    }
+
+    protected override void OnBindingContextChanged(EventArgs e)
+    {
+      base.OnBindingContextChanged(e);
+      (mainView as GridView)?.ShowFocusedRow();
+    }
+
     internal void Bind()
     {
       var view = mainView as GridView;
@@ -368,6 +382,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     IEditableObject newItem;
     bool hasNewItemRow;
     int focusedRowHandle = int.MinValue;
+    static readonly Image NoPicture = new Bitmap(1, 1);
     Point editedCell = new Point(-1, -1);
 
     public GridView()
@@ -399,7 +414,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         grid.CellFormatting += OnCellFormatting;
         grid.CellValueNeeded += (s, e) => e.Value = e.RowIndex < RowCount ? GetRowCellValue(e.RowIndex, (GridColumn)grid.Columns[e.ColumnIndex].Tag) : null;
         grid.CellValuePushed += OnCellValuePushed;
-        grid.HandleCreated += (s, e) => FocusedRowHandle = focusedRowHandle;
         grid.CurrentCellChanged += (s, e) => {
           if (grid.ContainsFocus) focusedRowHandle = grid.CurrentCellAddress.Y >= 0 ? grid.CurrentCellAddress.Y : int.MinValue;
           if (newItem != null && grid.CurrentCellAddress.Y != list.IndexOf(newItem)) CommitNewItem();
@@ -433,6 +447,11 @@ namespace DevExpress.XtraGrid.Views.Grid
           grid.CurrentCell = grid.Rows[value].Cells[Math.Max(0, grid.CurrentCellAddress.X)];
         }
       }
+    }
+
+    internal void ShowFocusedRow()
+    {
+      FocusedRowHandle = focusedRowHandle;
     }
 
     public bool IsValidRowHandle(int rowHandle)
@@ -632,15 +651,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
-      if (e.RowIndex < 0 || IsNewItemRow(e.RowIndex)) return;
+      if (e.RowIndex < 0) return;
+      if (grid.Columns[e.ColumnIndex] is DataGridViewImageColumn) {
+        // No picture shows a blank image; a null value would show the broken-image mark.
+        e.Value = e.Value is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : NoPicture;
+        e.FormattingApplied = true;
+      }
+      if (IsNewItemRow(e.RowIndex)) return;
       var column = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
       var style = new RowCellStyleEventArgs(e.RowIndex, column, new AppearanceObject { Font = e.CellStyle.Font ?? grid.Font });
       RowCellStyle?.Invoke(this, style);
       style.Appearance.ApplyTo(e.CellStyle);
-      if (grid.Columns[e.ColumnIndex] is DataGridViewImageColumn) {
-        e.Value = e.Value is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : null;
-        e.FormattingApplied = true;
-      }
       // A cell being edited keeps its plain value, so what the user types parses back.
       if (editedCell == new Point(e.ColumnIndex, e.RowIndex) || !(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
       e.Value = GetRowCellDisplayText(e.RowIndex, column);

@@ -177,6 +177,13 @@ namespace DevExpress.XtraTreeList
       FocusedNode = focused;
     }
 
+    // Refresh only invalidates: the cells are read when the grid paints, after the change that
+    // asked for the refresh has finished.
+    public override void Refresh()
+    {
+      Invalidate();
+    }
+
     protected override void OnHandleCreated(EventArgs e)
     {
       base.OnHandleCreated(e);

@@ -322,10 +322,24 @@ namespace DevExpress.XtraBars
       base.OnClick();
     }
 
+    // A disabled button draws no checked state, so a button link without a glyph shows its state
+    // as a check box.
     protected override void UpdateLink(ToolStripItem link)
     {
       base.UpdateLink(link);
       SetChecked(link, isChecked);
+      if (link is ToolStripButton && Glyph == null) link.Image = CheckBoxes[isChecked ? 1 : 0];
+    }
+
+    static readonly Image[] CheckBoxes = { DrawCheckBox(ButtonState.Flat), DrawCheckBox(ButtonState.Flat | ButtonState.Checked) };
+
+    static Image DrawCheckBox(ButtonState state)
+    {
+      var image = new Bitmap(13, 13);
+      using (Graphics g = Graphics.FromImage(image)) {
+        ControlPaint.DrawCheckBox(g, 0, 0, 13, 13, state);
+      }
+      return image;
     }
   }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -25,7 +26,8 @@ namespace DevExpress.XtraBars.Docking
   }
 
   /// <summary>
-  /// Visible and AutoHide both show a panel; Hidden takes it off the form.
+  /// Visible docks a panel to its side of the form; AutoHide shows it as a tab of its auto-hide
+  /// container; Hidden takes it and its tab off the form.
   /// </summary>
   [ComVisible(true)]
   public enum DockVisibility
@@ -77,18 +79,12 @@ namespace DevExpress.XtraBars.Docking
     public List<string> TopZIndexControls { get; } = new List<string>();
 
     public ReadOnlyPanelCollection Panels {
-      get { return new ReadOnlyPanelCollection(RootPanels.Concat(HiddenPanels).Concat(AutoHideContainers.SelectMany(c => c.Controls.OfType<DockPanel>())).ToList()); }
+      get { return new ReadOnlyPanelCollection(RootPanels.Concat(HiddenPanels).Concat(AutoHideContainers.SelectMany(c => c.Panels)).ToList()); }
     }
 
     void ISupportInitialize.BeginInit() { }
 
-    // The auto-hide containers fit the panels they were given during initialization.
-    void ISupportInitialize.EndInit()
-    {
-      foreach (AutoHideContainer container in AutoHideContainers) {
-        container.PerformLayout();
-      }
-    }
+    void ISupportInitialize.EndInit() { }
   }
 
   [ComVisible(true)]
@@ -99,16 +95,20 @@ namespace DevExpress.XtraBars.Docking
   }
 
   /// <summary>
-  /// A panel docked to a side of its form, under a caption that shows its Text. A hidden panel
-  /// that has a SavedParent is shown beside that parent.
+  /// A panel docked to a side of its form, under a caption that shows its Text, with a sizing edge
+  /// on its inner side. A hidden panel that has a SavedParent is shown beside that parent. A panel
+  /// given to an auto-hide container docks beside that container when it is made Visible.
   /// </summary>
   [ComVisible(true)]
   public class DockPanel : Panel
   {
     readonly Label caption = new Label { Dock = System.Windows.Forms.DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+    Splitter edge;
     DockingStyle dock;
     DockVisibility visibility;
     Size size = new Size(200, 200);
+
+    internal AutoHideContainer Home;
 
     public DockPanel()
     {
@@ -131,7 +131,7 @@ namespace DevExpress.XtraBars.Docking
       set { base.Text = caption.Text = value; }
     }
 
-    // The size set at design time; inside an auto-hide container it gives the panel's thickness.
+    // The size set at design time: an auto-hidden panel slides out at it, and docks at it when shown.
     public new Size Size {
       get { return base.Size; }
       set { base.Size = size = value; }
@@ -146,6 +146,7 @@ namespace DevExpress.XtraBars.Docking
       set {
         dock = value;
         base.Dock = Parent is AutoHideContainer ? System.Windows.Forms.DockStyle.None : (System.Windows.Forms.DockStyle)value;
+        PlaceEdge();
       }
     }
 
@@ -154,16 +155,51 @@ namespace DevExpress.XtraBars.Docking
       set {
         if (visibility == value) return;
         visibility = value;
-        if (value != DockVisibility.Hidden && Parent == null && SavedParent?.Parent != null) {
-          Control host = SavedParent.Parent;
-          base.Dock = ((Control)SavedParent).Dock;
-          host.Controls.Add(this);
-          host.Controls.SetChildIndex(this, host.Controls.GetChildIndex(SavedParent));
+        if (Home != null && Home.Shown == this) Home.SlideIn();
+        if (value == DockVisibility.Visible && Home?.Parent != null && Parent != Home.Parent) {
+          DockBeside(Home, (System.Windows.Forms.DockStyle)dock);
+          base.Size = size;
+        } else if (value == DockVisibility.AutoHide && Home != null && Parent != Home) {
+          Home.Controls.Add(this);
+        } else if (value != DockVisibility.Hidden && Parent == null && SavedParent?.Parent != null) {
+          DockBeside((Control)SavedParent.edge ?? SavedParent, ((Control)SavedParent).Dock);
         }
-        Visible = value != DockVisibility.Hidden;
+        Visible = value != DockVisibility.Hidden && !(Parent is AutoHideContainer);
+        PlaceEdge();
+        Home?.ShowTabs();
         Parent?.PerformLayout();
         VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value));
       }
+    }
+
+    // The panel docks just inside the given control, on the same side.
+    void DockBeside(Control outer, System.Windows.Forms.DockStyle side)
+    {
+      Control host = outer.Parent;
+      base.Dock = side;
+      host.Controls.Add(this);
+      host.Controls.SetChildIndex(this, host.Controls.GetChildIndex(outer));
+    }
+
+    // A panel docked to a side of its form keeps a sizing edge just inside it, shown with it.
+    void PlaceEdge()
+    {
+      if (Parent == null || Parent is AutoHideContainer || base.Dock == System.Windows.Forms.DockStyle.None || base.Dock == System.Windows.Forms.DockStyle.Fill) {
+        edge?.Parent?.Controls.Remove(edge);
+        return;
+      }
+      if (edge == null) edge = new Splitter();
+      edge.Dock = base.Dock;
+      edge.Visible = visibility != DockVisibility.Hidden;
+      if (edge.Parent != Parent) Parent.Controls.Add(edge);
+      int index = Parent.Controls.GetChildIndex(this);
+      if (Parent.Controls.GetChildIndex(edge) > index) Parent.Controls.SetChildIndex(edge, index);
+    }
+
+    protected override void OnParentChanged(EventArgs e)
+    {
+      base.OnParentChanged(e);
+      PlaceEdge();
     }
 
     protected override void OnControlAdded(ControlEventArgs e)
@@ -189,25 +225,111 @@ namespace DevExpress.XtraBars.Docking
   }
 
   /// <summary>
-  /// The strip along a form side that holds auto-hidden panels. The panels shown share its length,
-  /// and it is as thick as the thickest of them.
+  /// The strip along a form side that holds auto-hidden panels, one tab each. A click on a tab
+  /// slides its panel out over the form beside the strip, until the tab or anything else in the
+  /// form is clicked. The strip is hidden while it has no tab.
   /// </summary>
   [ComVisible(true)]
-  public class AutoHideContainer : Panel
+  public class AutoHideContainer : Panel, IMessageFilter
   {
-    protected override void OnLayout(LayoutEventArgs levent)
+    internal readonly List<DockPanel> Panels = new List<DockPanel>();
+    internal DockPanel Shown;
+
+    bool Across {
+      get { return Dock == System.Windows.Forms.DockStyle.Top || Dock == System.Windows.Forms.DockStyle.Bottom; }
+    }
+
+    IEnumerable<KeyValuePair<DockPanel, Rectangle>> Tabs()
     {
-      base.OnLayout(levent);
-      var panels = Controls.OfType<DockPanel>().Where(p => p.Visibility != DockVisibility.Hidden).ToList();
-      bool across = Dock == System.Windows.Forms.DockStyle.Top || Dock == System.Windows.Forms.DockStyle.Bottom;
-      int thickness = panels.Count == 0 ? 0 : panels.Max(p => across ? p.DesignSize.Height : p.DesignSize.Width);
-      if (across && Height != thickness) Height = thickness;
-      if (!across && Width != thickness) Width = thickness;
-      int length = across ? ClientSize.Width : ClientSize.Height;
-      for (int i = 0; i < panels.Count; i++) {
-        int start = length * i / panels.Count, end = length * (i + 1) / panels.Count;
-        panels[i].Bounds = across ? new Rectangle(start, 0, end - start, thickness) : new Rectangle(0, start, thickness, end - start);
+      int start = 0;
+      foreach (DockPanel panel in Panels.Where(p => p.Visibility == DockVisibility.AutoHide)) {
+        int length = TextRenderer.MeasureText(panel.Text, Font).Width + 16;
+        yield return new KeyValuePair<DockPanel, Rectangle>(panel, Across ? new Rectangle(start, 0, length, Height - 1) : new Rectangle(0, start, Width - 1, length));
+        start += length + 2;
       }
+    }
+
+    internal void ShowTabs()
+    {
+      Visible = Tabs().Any();
+      Invalidate();
+    }
+
+    internal void SlideIn()
+    {
+      if (Shown == null) return;
+      Application.RemoveMessageFilter(this);
+      Controls.Add(Shown);
+      Shown.Visible = false;
+      Shown = null;
+      Invalidate();
+    }
+
+    void SlideOut(DockPanel panel)
+    {
+      Size size = panel.DesignSize;
+      Rectangle bounds = Dock == System.Windows.Forms.DockStyle.Bottom ? new Rectangle(Left, Top - size.Height, Width, size.Height)
+        : Dock == System.Windows.Forms.DockStyle.Top ? new Rectangle(Left, Bottom, Width, size.Height)
+        : Dock == System.Windows.Forms.DockStyle.Right ? new Rectangle(Left - size.Width, Top, size.Width, Height)
+        : new Rectangle(Right, Top, size.Width, Height);
+      Parent.Controls.Add(panel);
+      panel.Bounds = bounds;
+      panel.Visible = true;
+      panel.BringToFront();
+      Shown = panel;
+      Application.AddMessageFilter(this);
+      Invalidate();
+    }
+
+    protected override void OnControlAdded(ControlEventArgs e)
+    {
+      base.OnControlAdded(e);
+      if (e.Control is DockPanel panel && !Panels.Contains(panel)) {
+        Panels.Add(panel);
+        panel.Home = this;
+        ShowTabs();
+      }
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center }) {
+        foreach (var tab in Tabs()) {
+          Rectangle r = tab.Value;
+          e.Graphics.FillRectangle(tab.Key == Shown ? SystemBrushes.Window : SystemBrushes.Control, r);
+          e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
+          // Along a left or right side the caption reads top to bottom.
+          GraphicsState state = e.Graphics.Save();
+          if (!Across) {
+            e.Graphics.TranslateTransform(r.Right, r.Top);
+            e.Graphics.RotateTransform(90);
+            r = new Rectangle(0, 0, r.Height, r.Width);
+          }
+          e.Graphics.DrawString(tab.Key.Text, Font, SystemBrushes.ControlText, r, format);
+          e.Graphics.Restore(state);
+        }
+      }
+    }
+
+    protected override void OnMouseClick(MouseEventArgs e)
+    {
+      base.OnMouseClick(e);
+      DockPanel panel = Tabs().FirstOrDefault(tab => tab.Value.Contains(e.Location)).Key;
+      if (panel == null) return;
+      bool again = panel == Shown;
+      SlideIn();
+      if (!again) SlideOut(panel);
+    }
+
+    // A mouse press anywhere else in the form slides the panel back in.
+    bool IMessageFilter.PreFilterMessage(ref Message m)
+    {
+      const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207;
+      if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN && m.Msg != WM_MBUTTONDOWN) return false;
+      Control target = Control.FromChildHandle(m.HWnd);
+      if (target != null && target != this && Shown != null && target != Shown && !Shown.Contains(target) && target.FindForm() == FindForm()) SlideIn();
+      return false;
     }
   }
 }
