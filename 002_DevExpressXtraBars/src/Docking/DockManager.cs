@@ -159,8 +159,6 @@ namespace DevExpress.XtraBars.Docking
         if (value == DockVisibility.Visible && Home?.Parent != null && Parent != Home.Parent) {
           DockBeside(Home, (System.Windows.Forms.DockStyle)dock);
           base.Size = size;
-        } else if (value == DockVisibility.AutoHide && Home != null && Parent != Home) {
-          Home.Controls.Add(this);
         } else if (value != DockVisibility.Hidden && Parent == null && SavedParent?.Parent != null) {
           DockBeside((Control)SavedParent.edge ?? SavedParent, ((Control)SavedParent).Dock);
         }
@@ -268,10 +266,8 @@ namespace DevExpress.XtraBars.Docking
     void SlideOut(DockPanel panel)
     {
       Size size = panel.DesignSize;
-      Rectangle bounds = Dock == System.Windows.Forms.DockStyle.Bottom ? new Rectangle(Left, Top - size.Height, Width, size.Height)
-        : Dock == System.Windows.Forms.DockStyle.Top ? new Rectangle(Left, Bottom, Width, size.Height)
-        : Dock == System.Windows.Forms.DockStyle.Right ? new Rectangle(Left - size.Width, Top, size.Width, Height)
-        : new Rectangle(Right, Top, size.Width, Height);
+      // The forms hold their containers at the bottom and on the right, so a panel slides up or left.
+      Rectangle bounds = Across ? new Rectangle(Left, Top - size.Height, Width, size.Height) : new Rectangle(Left - size.Width, Top, size.Width, Height);
       Parent.Controls.Add(panel);
       panel.Bounds = bounds;
       panel.Visible = true;
