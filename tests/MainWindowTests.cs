@@ -126,6 +126,14 @@ namespace Tests
 			Assert.Same(ds, properties.SelectedObject);
 			ClickTree(-1, null);
 			Assert.Null(properties.SelectedObject);
+			// Closing takes the windows off the form while they still show rows other than the first.
+			Exception thrown = null;
+			System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+			Application.ThreadException += caught;
+			Ui.Answer(DialogResult.No, main.Close);
+			Application.ThreadException -= caught;
+			Assert.Null(thrown);
+			Assert.False(main.Visible);
 		}
 
 		[Fact]

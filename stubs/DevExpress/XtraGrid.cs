@@ -77,7 +77,8 @@ namespace DevExpress.XtraGrid
     }
 
     // The grid rebinds, and so moves its current cell to the first row, once its window is created
-    // and whenever its binding context changes; the view's focused row is shown again after that.
+    // and whenever its binding context changes; the view's focused row is shown again after that,
+    // unless the grid is hidden, as it is while its closing window is taken off the form.
     protected override void OnHandleCreated(EventArgs e)
     {
       base.OnHandleCreated(e);
@@ -87,7 +88,7 @@ namespace DevExpress.XtraGrid
     protected override void OnBindingContextChanged(EventArgs e)
     {
       base.OnBindingContextChanged(e);
-      (mainView as GridView)?.ShowFocusedRow();
+      if (Visible) (mainView as GridView)?.ShowFocusedRow();
     }
 
     internal void Bind()
