@@ -237,17 +237,19 @@ namespace Tests
 			Assert.Equal("12", Text(1, "Count"));
 		}
 
+		DXPopupMenu Menu(int row, string field)
+		{
+			var menu = new DXPopupMenu();
+			var hit = View.CalcHitInfo(CellCenter(row, field));
+			View.FocusedRowHandle = hit.RowHandle;
+			Ui.Call(content, "gridView_PopupMenuShowing", View, new PopupMenuShowingEventArgs(hit, menu));
+			return menu;
+		}
+
 		[Fact]
 		public void ContextMenuActsOnTheRowUnderTheMouse()
 		{
 			Open();
-			DXPopupMenu Menu(int row, string field) {
-				var menu = new DXPopupMenu();
-				var hit = View.CalcHitInfo(CellCenter(row, field));
-				View.FocusedRowHandle = hit.RowHandle;
-				Ui.Call(content, "gridView_PopupMenuShowing", View, new PopupMenuShowingEventArgs(hit, menu));
-				return menu;
-			}
 			DXPopupMenu onDay = Menu(0, "Day");
 			Assert.Equal(new[] { "Toggle time", "Accept row changes", "Reject row changes", "Clear row errors", "Delete row", "Remove row" }, onDay.Items.Select(i => i.Caption));
 			Assert.Equal(new[] { true, false, false, false, true, true }, onDay.Items.Select(i => i.Enabled));
@@ -267,6 +269,23 @@ namespace Tests
 			View.FocusedRowHandle = 0;
 			Ui.Call(Grid, "OnKeyUp", new KeyEventArgs(Keys.Delete));
 			Assert.Equal(DataRowState.Deleted, two.RowState);
+		}
+
+		// An editor left open while its row is rejected or deleted writes nothing when it closes.
+		[Fact]
+		public void RowMenuClosesAnOpenEditorWithoutWritingIt()
+		{
+			Open();
+			void EditThen(int row, string field, string action) {
+				Grid.CurrentCell = Grid.Rows[row].Cells[field];
+				Grid.BeginEdit(true);
+				Menu(row, field).Items.First(i => i.Caption == action).OnClick();
+				Grid.EndEdit();
+			}
+			EditThen(1, "Count", "Reject row changes");
+			Assert.Equal(DataRowState.Unchanged, items.Rows[1].RowState);
+			EditThen(1, "Name", "Delete row");
+			Assert.Equal("Item2", items.Rows.Find(2)["Name"]);
 		}
 
 		[Fact]

@@ -381,7 +381,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     GridControl grid;
     IList list;
     IEditableObject newItem;
-    bool hasNewItemRow;
+    bool hasNewItemRow, pushing;
     int focusedRowHandle = int.MinValue;
     static readonly Image NoPicture = new Bitmap(1, 1);
     Point editedCell = new Point(-1, -1);
@@ -563,8 +563,14 @@ namespace DevExpress.XtraGrid.Views.Grid
       OnListChanged(list, null);
     }
 
+    // An editor left open while the list changes from outside is closed without writing its text;
+    // the grid takes back the keyboard focus the editor had.
     void OnListChanged(object sender, ListChangedEventArgs e)
     {
+      if (!pushing && grid.IsCurrentCellInEditMode) {
+        bool focused = grid.ContainsFocus;
+        if (grid.CancelEdit() && grid.EndEdit() && focused) grid.Focus();
+      }
       int count = grid.Columns.Count == 0 ? 0 : RowCount + (hasNewItemRow ? 1 : 0);
       if (grid.RowCount != count) grid.RowCount = count;
       grid.Invalidate();
@@ -574,6 +580,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
     {
       var column = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
+      pushing = true;
       try {
         if (IsNewItemRow(e.RowIndex)) newItem = (IEditableObject)((IBindingList)list).AddNew();
         object item = list[e.RowIndex];
@@ -586,6 +593,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         if (item != newItem) (item as IEditableObject)?.EndEdit();
       } catch (Exception ex) {
         MessageBox.Show(grid, ex.Message, column.Caption);
+      } finally {
+        pushing = false;
       }
     }
 
