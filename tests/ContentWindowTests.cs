@@ -147,6 +147,7 @@ namespace Tests
 			Type(5, "Id", "10");
 			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => View.FocusedRowHandle = 0));
 			Assert.Null(items.Rows.Find(10));
+			Assert.True(Grid.Focused);
 			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => Type(0, "Count", "many")));
 			Assert.Equal(10, items.Rows[0]["Count"]);
 		}
@@ -271,9 +272,10 @@ namespace Tests
 			Assert.Equal(DataRowState.Deleted, two.RowState);
 		}
 
-		// An editor left open while its row is rejected or deleted writes nothing when it closes.
+		// An editor ended without a change, or left open while its row is rejected or deleted,
+		// writes nothing when it closes; after Escape the grid keeps the keyboard.
 		[Fact]
-		public void RowMenuClosesAnOpenEditorWithoutWritingIt()
+		public void AnEditorWritesOnlyATypedChange()
 		{
 			Open();
 			void EditThen(int row, string field, string action) {
@@ -282,6 +284,18 @@ namespace Tests
 				Menu(row, field).Items.First(i => i.Caption == action).OnClick();
 				Grid.EndEdit();
 			}
+			Grid.CurrentCell = Grid.Rows[0].Cells["Stamp"];
+			Grid.BeginEdit(true);
+			Grid.EndEdit();
+			Assert.Equal(DataRowState.Unchanged, items.Rows[0].RowState);
+			Grid.BeginEdit(true);
+			Grid.EditingControl.Text = new DateTime(2024, 2, 1).ToString();
+			Grid.EndEdit();
+			Assert.Equal(new DateTime(2024, 2, 1), items.Rows[0]["Stamp"]);
+			Grid.BeginEdit(true);
+			Grid.EditingControl.Focus();
+			Ui.Call(Grid, "ProcessDialogKey", Keys.Escape);
+			Assert.True(Grid.Focused);
 			EditThen(1, "Count", "Reject row changes");
 			Assert.Equal(DataRowState.Unchanged, items.Rows[1].RowState);
 			EditThen(1, "Name", "Delete row");

@@ -91,6 +91,19 @@ namespace DevExpress.XtraGrid
       if (Visible) (mainView as GridView)?.ShowFocusedRow();
     }
 
+    // The grid cancels an edit on Escape without raising CellEndEdit, and leaves the keyboard focus
+    // nowhere; both are made up for here.
+    protected override bool ProcessDialogKey(Keys keyData)
+    {
+      bool editing = IsCurrentCellInEditMode;
+      bool done = base.ProcessDialogKey(keyData);
+      if (editing && !IsCurrentCellInEditMode && keyData == Keys.Escape) {
+        OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCellAddress.X, CurrentCellAddress.Y));
+        Focus();
+      }
+      return done;
+    }
+
     internal void Bind()
     {
       var view = mainView as GridView;
@@ -576,10 +589,12 @@ namespace DevExpress.XtraGrid.Views.Grid
       grid.Invalidate();
     }
 
-    // A typed value is converted to the item's property type; empty text stands for no value.
+    // A typed value is converted to the item's property type; empty text stands for no value. An
+    // editor ended with its text unchanged writes nothing, so its row keeps its state.
     void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
     {
       var column = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
+      if (grid.EditingControl is IDataGridViewEditingControl editor && !editor.EditingControlValueChanged) return;
       pushing = true;
       try {
         if (IsNewItemRow(e.RowIndex)) newItem = (IEditableObject)((IBindingList)list).AddNew();
@@ -598,7 +613,8 @@ namespace DevExpress.XtraGrid.Views.Grid
       }
     }
 
-    // A new item that breaks a rule of its table is dropped and the reason shown.
+    // A new item that breaks a rule of its table is dropped and the reason shown; the grid then
+    // takes back the keyboard focus, which the message leaves nowhere.
     void CommitNewItem()
     {
       IEditableObject item = newItem;
@@ -608,6 +624,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       } catch (Exception ex) {
         item.CancelEdit();
         MessageBox.Show(grid, ex.Message, "New row");
+        grid.Focus();
       }
     }
 
