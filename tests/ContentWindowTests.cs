@@ -119,6 +119,8 @@ namespace Tests
 			Assert.False(Style(1, "Stamp").Font.Bold);
 			items.Rows[1]["Stamp"] = DateTime.Today;
 			Assert.True(Style(1, "Stamp").Font.Bold);
+			// Painting modified cells again makes no new font.
+			Assert.Same(Style(1, "Count").Font, Style(1, "Stamp").Font);
 			items.Rows[0]["Name"] = "Renamed";
 			items.Rows.Add(6, "Item6");
 			Assert.Equal("5", Ui.Item(content, "5").Text);
@@ -139,15 +141,22 @@ namespace Tests
 			Type(4, "Name", "Nine");
 			Assert.Null(items.Rows.Find(9));
 			View.FocusedRowHandle = 1;
+			Application.DoEvents();
 			Type(1, "Count", "7");
 			Assert.Equal(7, items.Rows[1]["Count"]);
 			Assert.Equal(DataRowState.Added, items.Rows.Find(9).RowState);
 			Assert.Equal("2", Ui.Get<DataGridView>(content, "dataSourceInfo").Rows[1].Cells[1].Value);
 			Assert.True(View.IsNewItemRow(5));
 			Type(5, "Id", "10");
-			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => View.FocusedRowHandle = 0));
+			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => { View.FocusedRowHandle = 0; Application.DoEvents(); }));
 			Assert.Null(items.Rows.Find(10));
 			Assert.True(Grid.Focused);
+			// Return leaves a refused new row for the new-item row below it, which takes its place.
+			Grid.CurrentCell = Grid.Rows[5].Cells["Id"];
+			Type(5, "Id", "10");
+			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => { Ui.Call(Grid, "ProcessDialogKey", Keys.Enter); Application.DoEvents(); }));
+			Assert.Null(items.Rows.Find(10));
+			Assert.Equal(new Point(1, 5), Grid.CurrentCellAddress);
 			Assert.NotEmpty(Ui.Answer(DialogResult.OK, () => Type(0, "Count", "many")));
 			Assert.Equal(10, items.Rows[0]["Count"]);
 		}
@@ -181,6 +190,9 @@ namespace Tests
 			ds.Relations.Add("Tree", items.Columns["Id"], items.Columns["ParentId"], false);
 			ds.Relations.Add("AliasItem", alias.Columns["ItemId"], items.Columns["Id"], false);
 			Open();
+			// Alias is the first table in the tree; Items' window opens as a click on its node does.
+			Ui.Call(content.MdiParent, "ShowTableContent", items, null);
+			content = (ContentFrm)content.MdiParent.MdiChildren.Last();
 			var grid = Ui.Get<GridControl>(content, "relationsGrid");
 			var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
 			Assert.Equal(new[] { "Alias False ItemId Id", "Items True Id ParentId", "Lines True ItemId Id", "Lines True ItemName Name" }, rows);

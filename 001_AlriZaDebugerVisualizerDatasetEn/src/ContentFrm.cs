@@ -22,6 +22,8 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 
 		private bool restoringLayout;
 		private bool showOriginalValues;
+		// The bold font of modified cells is made once and shared by every cell painted.
+		private Font modifiedFont;
 
 		public ContentFrm()
 		{
@@ -155,6 +157,9 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing && modifiedFont != null) {
+				modifiedFont.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
@@ -269,7 +274,10 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 				return;
 			}
 			if (IsRowModified(e.RowHandle, e.Column.FieldName)) {
-				e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+				if (modifiedFont == null) {
+					modifiedFont = new Font(e.Appearance.Font, FontStyle.Bold);
+				}
+				e.Appearance.Font = modifiedFont;
 			}
 			// Key and not-null colours are left off selected and focused rows so the selection
 			// highlight still shows.

@@ -707,11 +707,13 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
             set {
                 if(dataset != value) {
                     // The views of the old data set are detached first. Otherwise their edits
-                    // would still mark this window as changed and refresh the tree.
+                    // would still mark this window as changed and refresh the tree. Its nodes go
+                    // too, so the new root is the first node.
                     if(dataset != null) {
                         foreach(DataTable t in dataset.Tables) {
                             t.DefaultView.ListChanged -= new ListChangedEventHandler(DefaultView_ListChanged);
                         }
+                        tables.ClearNodes();
                     }
                     dataset = value;
                     if(dataset != null) {
@@ -727,7 +729,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
                                 TreeListNode rootNode = this.tables.Nodes[0];
                                 if(rootNode.Nodes.Count > 0) {
                                     this.tables.FocusedNode = rootNode.Nodes[0];
-                                    ShowTableContent(dataset.Tables[0], null);
+                                    ShowTableContent((DataTable)rootNode.Nodes[0].Tag, null);
                                 }
                             }
                         }

@@ -430,7 +430,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         grid.CellValuePushed += OnCellValuePushed;
         grid.CurrentCellChanged += (s, e) => {
           if (grid.ContainsFocus) focusedRowHandle = grid.CurrentCellAddress.Y >= 0 ? grid.CurrentCellAddress.Y : int.MinValue;
-          if (newItem != null && grid.CurrentCellAddress.Y != list.IndexOf(newItem)) CommitNewItem();
+          // Committed once the move is done: a refused item leaves fewer rows than the move counted on.
+          if (newItem != null && grid.CurrentCellAddress.Y != list.IndexOf(newItem)) grid.BeginInvoke(new Action(CommitNewItem));
         };
         grid.Leave += (s, e) => CommitNewItem();
         grid.CellBeginEdit += (s, e) => editedCell = new Point(e.ColumnIndex, e.RowIndex);

@@ -114,6 +114,12 @@ namespace DevExpress.XtraTreeList
       return node;
     }
 
+    public void ClearNodes()
+    {
+      Nodes.Clear();
+      ShowNodes();
+    }
+
     public void ExpandAll()
     {
       SetExpanded(Nodes);
