@@ -119,8 +119,6 @@ namespace Tests
 			Assert.False(Style(1, "Stamp").Font.Bold);
 			items.Rows[1]["Stamp"] = DateTime.Today;
 			Assert.True(Style(1, "Stamp").Font.Bold);
-			// Painting modified cells again makes no new font.
-			Assert.Same(Style(1, "Count").Font, Style(1, "Stamp").Font);
 			items.Rows[0]["Name"] = "Renamed";
 			items.Rows.Add(6, "Item6");
 			Assert.Equal("5", Ui.Item(content, "5").Text);

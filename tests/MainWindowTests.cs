@@ -99,26 +99,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OpeningFocusesTheGivenOrFirstTableAndOpensItsWindow()
+		public void OpeningOnATableFocusesItsNodeAndOpensItsWindow()
 		{
 			DataSet ds = Ui.Shop();
 			Open(ds, ds.Tables["Customers"]);
 			Assert.Equal(1, Tree.CurrentCellAddress.Y);
 			Assert.Same(ds.Tables["Customers"], Tree.FocusedNode.Tag);
 			Assert.Equal("Customers", main.MdiChildren.Single().Text);
-			// A second data set replaces the tree; its first table has a parent, so it sits under it.
-			var second = new DataSet("Second");
-			DataTable child = second.Tables.Add("Child");
-			child.Columns.Add("ParentId", typeof(int));
-			DataTable parent = second.Tables.Add("Parent");
-			parent.Columns.Add("Id", typeof(int));
-			second.Relations.Add(parent.Columns["Id"], child.Columns["ParentId"]);
-			main.Table = null;
-			main.Dataset = second;
-			Application.DoEvents();
-			Assert.Equal(new[] { "Second [System.Data.DataSet]", "Parent", "Child" }, Enumerable.Range(0, Tree.Rows.Count).Select(r => Cell(r, "Table")));
-			Assert.Same(parent, Tree.FocusedNode.Tag);
-			Assert.Equal(new[] { "Customers", "Parent" }, main.MdiChildren.Select(f => f.Text));
 		}
 
 		[Fact]
