@@ -659,7 +659,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 			this.rejectChangesItm.Hint = "Reject changes on all rows";
 			this.rejectChangesItm.Id = 12;
 			this.rejectChangesItm.Name = "rejectChangesItm";
-			this.rejectChangesItm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.cancelChangesItm_ItemClick);
+			this.rejectChangesItm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rejectChangesItm_ItemClick);
 			// 
 			// printPreviewCmd
 			// 

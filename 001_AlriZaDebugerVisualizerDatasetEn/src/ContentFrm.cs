@@ -112,8 +112,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 						// A relation over several column pairs adds one entry per pair.
 						// SourceIsPrimary is true when this table is the parent.
 						for (int i = 0; i < thisColumns.Length; i++) {
-							var item = new Relation(otherTable.TableName, thisColumns[i].ColumnName, otherColumns[i].ColumnName, dataRel.ParentTable == this.table);
-							items.Add(item);
+							items.Add(new Relation(otherTable.TableName, thisColumns[i].ColumnName, otherColumns[i].ColumnName, dataRel.ParentTable == this.table));
 						}
 					}
 				}
@@ -261,8 +260,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 						// Add original value after current value
 						string modified = e.Column.RealColumnEdit.GetDisplayText(row[e.Column.FieldName]);
 						string original = e.Column.RealColumnEdit.GetDisplayText(row[e.Column.FieldName, DataRowVersion.Original]);
-						string display = string.Format("{0} ({1})", modified, original);
-						e.DisplayText = display;
+						e.DisplayText = string.Format("{0} ({1})", modified, original);
 					}
 				}
 			}
@@ -489,7 +487,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 			table.AcceptChanges();
 		}
 
-		private void cancelChangesItm_ItemClick(object sender, ItemClickEventArgs e)
+		private void rejectChangesItm_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			table.RejectChanges();
 		}
@@ -557,11 +555,11 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine
 
 		private void exportToExcelItm_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			SaveFileDialog dlg = new SaveFileDialog();
-			dlg.Filter = "Excel Files (*.xls)|*.xls";
-			dlg.Title = "Export to Excel";
+			SaveFileDialog dialog = new SaveFileDialog();
+			dialog.Filter = "Excel Files (*.xls)|*.xls";
+			dialog.Title = "Export to Excel";
 			// The using block disposes the dialog whether or not the export succeeds.
-			using (var dialog = dlg) {
+			using (dialog) {
 				if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
 					try {
 						// Export errors are shown to the user instead of escaping the click
