@@ -773,8 +773,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
             dataset.RemotingFormat = SerializationFormat.Binary;
             try {
                 using(MemoryStream ms = new MemoryStream()) {
-                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new BinaryFormatter();
-                    f.Serialize(ms, dataset);
+                    new BinaryFormatter().Serialize(ms, dataset);
                     calcSizeItm.Caption = (ms.Length / 1024.0).ToString("N") + "KB";
                 }
             }
@@ -812,9 +811,9 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
                 List<DataTable> chainedTables = new List<DataTable>(dataset.Tables.Count);
                 do {
                     DataTable table = null;
-                    foreach(DataTable ds in dataset.Tables) {
-                        if(!chainedTables.Contains(ds)) {
-                            table = ds;
+                    foreach(DataTable t in dataset.Tables) {
+                        if(!chainedTables.Contains(t)) {
+                            table = t;
                             break;
                         }
                     }
@@ -1016,8 +1015,7 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
                     Cursor saved = Cursor;
                     Cursor = Cursors.WaitCursor;
                     try {
-                        DataTable table = (DataTable)hi.Node.Tag;
-                        ShowTableContent(table, hi.Column);
+                        ShowTableContent((DataTable)hi.Node.Tag, hi.Column);
                     }
                     finally {
                         Cursor = saved;
@@ -1084,24 +1082,21 @@ namespace AlriZa.DebugerVisualizer.Dataset.Engine {
         }
         void tables_GetNodeDisplayValue(object sender, GetNodeDisplayValueEventArgs e) {
             if(e.Column == errorsCountColumn) {
-                int errorsCount = GetTotals(e.Node.Tag, delegate(DataTable table) { return table.GetErrors().Length; });
-                e.Value = errorsCount;
+                e.Value = GetTotals(e.Node.Tag, delegate(DataTable table) { return table.GetErrors().Length; });
             }
             else if(e.Column == changedRowsCountColumn) {
-                int changedRowsCount = GetTotals(e.Node.Tag, delegate(DataTable table) {
+                e.Value = GetTotals(e.Node.Tag, delegate(DataTable table) {
                     int count = 0;
                     foreach(DataRow row in table.Rows) {
                         if(row.RowState != DataRowState.Unchanged) count++;
                     }
                     return count;
                 });
-                e.Value = changedRowsCount;
             }
             else if(e.Column == rowsCountColumn) {
-                int rowsCount = GetTotals(e.Node.Tag, delegate(DataTable table) {
+                e.Value = GetTotals(e.Node.Tag, delegate(DataTable table) {
                     return table.Rows.Count;
                 });
-                e.Value = rowsCount;
             }
             else if(e.Column == addedRowsCountColumn) {
                 // Deleted rows remain in Rows with the Deleted state until changes are accepted,
